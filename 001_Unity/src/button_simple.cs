@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class button_simple: MonoBehaviour {
+	private GUITexture gui;
+	public bool pushed = false;
+	
+	public void Start(){
+ 
+		gui = (GUITexture)GetComponent(typeof(GUITexture));
+	}
+	 
+	public void Update(){
+	// With no touches the loop is skipped and pushed keeps its value.
+	for(var i = 0 ; i < Input.touchCount; i ++){
+        Touch poros = Input.GetTouch(i);
+ 
+	    if(gui.HitTest(poros.position) == true && !pushed){
+			pushed = true;
+		}
+		else{
+			pushed = false;
+		}
+		}
+	}
+}
