@@ -1,12 +1,12 @@
 // Tapjoy (an ad and offer service): a plain stand-in. Each call is recorded with its arguments;
-// nothing has been bought, so getPurchasedItems finds none.
+// nothing has been bought, so getPurchasedItems reports no item back.
 using UnityEngine;
 
 public static class TapjoyAndroid
 {
 	public static void init(string appId, string secretKey, bool enableLogging) => Engine.Effect("TapjoyAndroid.init", appId, secretKey, enableLogging);
 
-	public static void getPurchasedItems() => Engine.Effect("TapjoyAndroid.getPurchasedItems -> none");
+	public static void getPurchasedItems() => Engine.Effect("TapjoyAndroid.getPurchasedItems");
 
 	public static void showOffers() => Engine.Effect("TapjoyAndroid.showOffers");
 
