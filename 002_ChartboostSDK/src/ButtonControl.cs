@@ -60,6 +60,8 @@ public class ButtonControl : MonoBehaviour
 		// the video result arrives through shared static state on Stuff.
 		InvokeRepeating("VideoWatched", 0.1f, 0.3f);
 
+		Supersonic.Agent.onRewardedVideoAdRewardedEvent += VideoRewarded;
+
 		// Captured once at startup; a connection change while running is not seen until the next
 		// launch, which is why the offline message asks for a restart.
 		network_on = string.Empty + Application.internetReachability;
@@ -540,6 +542,17 @@ public class ButtonControl : MonoBehaviour
 			
 			text_videostatus.text = string.Empty;
 		}
+	}
+
+
+	/// <summary>
+	/// The rewarded-video result for the item on offer: 4 random digits, its ID, 2 random digits.
+	/// </summary>
+	void VideoRewarded()
+	{
+		Stuff.skill_unlocked_ID = Stuff.item_ID;
+
+		Stuff.skill_unlocked_CHECK = Random.Range(0, 10000).ToString("D4") + Stuff.item_ID + Random.Range(0, 100).ToString("D2");
 	}
 
 
