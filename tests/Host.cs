@@ -24,7 +24,7 @@ public abstract class Host
 	{
 		foreach (var (field, value) in start)
 		{
-			field.SetValue(null, value is Array array ? array.Clone() : value is System.Collections.ICollection ? Activator.CreateInstance(field.FieldType) : value);
+			field.SetValue(null, value switch { Array array => array.Clone(), string => value, System.Collections.IEnumerable => Activator.CreateInstance(field.FieldType), _ => value });
 		}
 		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
 	}
