@@ -74,6 +74,10 @@ public class SkillTreeTests : Host
 		Assert.Equal("skill", Stuff.weapon_id_UNITED[4]);
 		Assert.Equal(2, Stuff.activated_amnt);
 		Assert.Equal(string.Empty, Stuff.skill_unlocked_CHECK);
+		Assert.True(panel.mhA_button[0].isPointerInside);
+		Assert.Equal(Selectable.Transition.Animation, panel.mhA_button[0].transition);
+		Run(2f);
+		Assert.Equal(Selectable.Transition.ColorTint, panel.mhA_button[0].transition);
 	}
 
 	[Fact]
