@@ -22,7 +22,7 @@ namespace UnityEngine
 		{
 			public MonoBehaviour owner;
 			public IEnumerator body;
-			public MethodInfo method;
+			public string method;
 			public float due, rate;
 			public int frame;
 		}
@@ -67,7 +67,7 @@ namespace UnityEngine
 				else
 				{
 					routine.due += routine.rate;
-					routine.method.Invoke(routine.owner, BindingFlags.DoNotWrapExceptions, null, null, null);
+					Send(routine.owner, routine.method);
 				}
 			}
 			foreach (var script in scripts.Where(s => s.gameObject.activeSelf))
@@ -90,14 +90,11 @@ namespace UnityEngine
 			}
 		}
 
-		internal static MethodInfo Method(MonoBehaviour script, string name)
-		{
-			return script.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-		}
-
+		/// <summary>Calls the script's method of that name, public or not, where it has one.</summary>
 		internal static object Send(MonoBehaviour script, string message)
 		{
-			return Method(script, message)?.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
+			var method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			return method?.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
 		}
 	}
 
@@ -231,7 +228,7 @@ namespace UnityEngine
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
-			Engine.routines.Add(new Engine.Routine { owner = this, method = Engine.Method(this, methodName), due = Time.time + time, rate = repeatRate, frame = Time.frameCount });
+			Engine.routines.Add(new Engine.Routine { owner = this, method = methodName, due = Time.time + time, rate = repeatRate, frame = Time.frameCount });
 		}
 	}
 }
