@@ -50,6 +50,14 @@ public class TouchScriptTests : Host
 
 		Tap(Other);
 		Assert.False(button.pushed);
+
+		var on = new Touch { position = new Vector2(Spot.x + 1, Spot.y + 1) };
+		Input.touches = new[] { on };
+		Run(0.15f);
+		Assert.True(button.pushed);
+		Input.touches = new[] { on, new Touch { position = new Vector2(Other.x + 1, Other.y + 1) } };
+		Engine.Frame(0.05f);
+		Assert.True(button.pushed);
 	}
 
 	[Fact]

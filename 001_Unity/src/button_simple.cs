@@ -14,8 +14,9 @@ public class button_simple: MonoBehaviour {
 	for(var i = 0 ; i < Input.touchCount; i ++){
         Touch poros = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true && !pushed){
+	    if(gui.HitTest(poros.position) == true){
 			pushed = true;
+			break;
 		}
 		else{
 			pushed = false;
