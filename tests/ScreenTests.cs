@@ -46,7 +46,10 @@ public class ScreenTests : Host
 		var pad = Moga();
 		Label("Loading_text");
 		var screen = Put<uiButtons_BackNext>(s => { s.backscreen = "Back"; s.nextcreen = "Next"; });
+		Press(pad.p1ButtonDPadLeft);
 		Run(0.4f);
+		Assert.Equal(0, screen.button_select_moga);
+		Assert.True(screen.buttons[0].localScale.x > 1f);
 
 		Input.axes["Horizontal"] = -1f;
 		Run(0.1f);
@@ -281,11 +284,18 @@ public class ScreenTests : Host
 	public void StoreMenuHasNoStoreButtonOnceTheStoreIsBought()
 	{
 		Stuff.bonus_items[3] = "bought";
+		var pad = Moga();
 		var screen = Put<uiButtons_Store_Menu>();
 		Run(0.1f);
 
 		Assert.Single(Buttons);
 		Assert.Null(screen.buttons[1]);
+
+		Press(pad.p1ButtonDPadLeft);
+		Input.axes["Horizontal"] = -1f;
+		Run(0.1f);
+		Press(pad.p1ButtonA);
+		Assert.Equal(new[] { "Application.LoadLevel(Menu)" }, Loads);
 	}
 
 	[Fact]

@@ -48,7 +48,7 @@ public class uiButtons_BackNext : MonoBehaviour {
 		
 		canpush = true;
 		canpush_dpad = true;
-		// Gamepad A/Select is ignored until the 0.3 s delay in Start passes.
+		// Gamepad A/Select and selection moves are ignored until the 0.3 s delay in Start passes.
 		canpush_buttons = false;
 		coroutine_started = true;
 		
@@ -148,7 +148,7 @@ public class uiButtons_BackNext : MonoBehaviour {
 				// case a stopped pulse left it enlarged.
 				if (Screen.width>1600){
 					for (int x=0;x< buttons.Length; x++){
-						if (x!=button_select_moga){
+						if (x!=button_select_moga && buttons[x] != null){
 							buttons[x].localScale=new Vector3(  1.6f, 1.6f, 1.6f);
 
 						}
@@ -174,7 +174,7 @@ public class uiButtons_BackNext : MonoBehaviour {
 				// Stick and right stick both count, past a 0.2 dead zone; canpush makes one push
 				// move the selection only once.
 				if( Moga_Input.GetAxis( "Horizontal" ) > 0.2 || Moga_Input.GetAxis( "LookHorizontal" ) > 0.2){
-					if (canpush){	
+					if (canpush && canpush_buttons){	
 						canpush=false;
 						if (button_select_moga == 1){
 							button_select_moga = 0;
@@ -188,7 +188,7 @@ public class uiButtons_BackNext : MonoBehaviour {
 				
 				
 				if( Moga_Input.GetAxis( "Horizontal" ) < -0.2 || Moga_Input.GetAxis( "LookHorizontal" ) < -0.2){
-					if (canpush){	
+					if (canpush && canpush_buttons){	
 						canpush=false;
 						if (button_select_moga == 0){
 							button_select_moga = 1;
@@ -212,7 +212,7 @@ public class uiButtons_BackNext : MonoBehaviour {
 			
 		// D-pad moves are edge-triggered the same way: canpush_dpad resets only when neither
 		// direction is held.
-		if (Moga_Input.GetKey(dpad_right) && canpush_dpad){		
+		if (Moga_Input.GetKey(dpad_right) && canpush_dpad && canpush_buttons){		
 			canpush_dpad=false;
 			if (button_select_moga == 1){
 				button_select_moga = 0;
@@ -222,7 +222,7 @@ public class uiButtons_BackNext : MonoBehaviour {
 				StopAllCoroutines();
 				StartCoroutine(animateButton(buttons[button_select_moga]));
 		} 
-		}else if(Moga_Input.GetKey(dpad_left) && canpush_dpad){
+		}else if(Moga_Input.GetKey(dpad_left) && canpush_dpad && canpush_buttons){
 			canpush_dpad=false;
 			if (button_select_moga == 0){
 				button_select_moga = 1;

@@ -65,8 +65,8 @@ public class uiButtons_Store_Menu : MonoBehaviour
 		button.centerize();
 		button.onTouchDown += new Action<UIButton>(this.onTouchUpInside_NextButton);
 		this.buttons[0] = button;
-		// Once bonus_items[3] is "bought", buttons[1] stays null and every loop over buttons skips
-		// it.
+		// Once bonus_items[3] is "bought", buttons[1] stays null: every loop over buttons skips
+		// it and the selection stays on index 0.
 		if (Stuff.bonus_items[3] != "bought")
 		{
 			UIButton button2 = UIButton.create("button_store.png", "button_store.png", 0, 0);
@@ -155,7 +155,7 @@ public class uiButtons_Store_Menu : MonoBehaviour
 				else if ((Moga_Input.GetAxis("Horizontal") < -0.2 || Moga_Input.GetAxis("LookHorizontal") < -0.2) && this.canpush)
 				{
 					this.canpush = false;
-					if (this.button_select_moga == 0)
+					if (this.button_select_moga == 0 && this.buttons[1] != null)
 					{
 						this.button_select_moga = 1;
 						base.audio.Play();
@@ -184,7 +184,7 @@ public class uiButtons_Store_Menu : MonoBehaviour
 			else if (Moga_Input.GetKey(this.dpad_left) && this.canpush_dpad)
 			{
 				this.canpush_dpad = false;
-				if (this.button_select_moga == 0)
+				if (this.button_select_moga == 0 && this.buttons[1] != null)
 				{
 					this.button_select_moga = 1;
 					base.audio.Play();
