@@ -1,4 +1,4 @@
-// The start: does the host's part for the first part's weapon screen. It builds the screen in code
+// The start: does the host's part for the weapon screen. It builds the screen in code
 // from the real scripts, touches each button in turn, and prints gui_text after each frame that
 // changed it, between the stand-ins' own lines.
 using UnityEngine;

@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The first part's GUITexture and GUIText scripts, each touched on its GameObject.</summary>
+/// <summary>The GUITexture and GUIText scripts, each touched on its GameObject.</summary>
 public class TouchScriptTests : Host
 {
 	static readonly Rect Other = new Rect(300, 100, 50, 50);
