@@ -10,10 +10,10 @@ public class button1Script: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
 	    // Checked for every touch on every frame, so holding a finger repeats the assignment.
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			Stuff.myweapon = "Super Bomb";
 			GameObject.Find("gui_text").guiText.text = "changed weapon: "+Stuff.myweapon;
 		}

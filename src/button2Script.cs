@@ -10,9 +10,9 @@ public class button2Script: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			Stuff.myweapon = "Toe Tickler";
 			// Needs an object named gui_text carrying a GUIText in this scene.
 			GameObject.Find("gui_text").guiText.text = "changed weapon: "+Stuff.myweapon;

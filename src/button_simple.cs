@@ -12,9 +12,9 @@ public class button_simple: MonoBehaviour {
 	public void Update(){
 	// With no touches the loop is skipped and pushed keeps its value.
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			pushed = true;
 			break;
 		}

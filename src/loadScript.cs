@@ -10,9 +10,9 @@ public class loadScript: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// Reads back the string written by saveScript, so both must use the same path.
 			Stuff.myweapon = EasySave.loadString("KBGameSaves/KBgamesave.txt");
 			GameObject.Find("gui_text").guiText.text = "you loaded: "+Stuff.myweapon;

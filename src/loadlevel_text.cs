@@ -17,9 +17,9 @@ public class loadlevel_text: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true && !pushed){
+	    if(gui.HitTest(touch.position) == true && !pushed){
 			pushed = true;
 			Application.LoadLevel(levelString);
 		}

@@ -10,9 +10,9 @@ public class playScript: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// Loaded by name, so a scene called LoadLevel must be in the build.
 			Application.LoadLevel("LoadLevel");
 		}

@@ -10,9 +10,9 @@ public class saveScript: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// Overwrites the file loadScript reads, so keep the path the same in both.
 			EasySave.saveString(Stuff.myweapon,"KBGameSaves/KBgamesave.txt");
 			GameObject.Find("gui_text").guiText.text = "you saved: "+Stuff.myweapon;

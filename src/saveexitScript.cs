@@ -10,9 +10,9 @@ public class saveexitScript: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// Nothing is saved here; only the scene named Exit is loaded.
 			Application.LoadLevel("Exit");
 		}

@@ -10,9 +10,9 @@ public class showstatsScript: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// A scene named ShowStats must be listed in the build settings.
 			Application.LoadLevel("ShowStats");
 		}

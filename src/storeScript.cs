@@ -10,9 +10,9 @@ public class storeScript: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// Called on every frame the touch stays on the texture, not just once.
 			TapjoyAndroid.showVirtualGoods();
 		}

@@ -10,9 +10,9 @@ public class tryagainScript: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// The per-level counters are cleared before reloading so the retry starts at zero.
 			Stuff.level_deaths = 0;
 			Stuff.level_kills = 0;

@@ -10,9 +10,9 @@ public class virtualgoods_fromTapjoy: MonoBehaviour {
 	 
 	public void Update(){
 	for(var i = 0 ; i < Input.touchCount; i ++){
-        Touch poros = Input.GetTouch(i);
+        Touch touch = Input.GetTouch(i);
  
-	    if(gui.HitTest(poros.position) == true){
+	    if(gui.HitTest(touch.position) == true){
 			// Makes the same request as TapjoyUIManager.Awake, but only when touched.
 			TapjoyAndroid.getPurchasedItems();
 		}
