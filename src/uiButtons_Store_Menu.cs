@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -34,27 +33,27 @@ public class uiButtons_Store_Menu : MonoBehaviour
 
 	private void Start()
 	{
-		this.canpush = true;
-		this.canpush_dpad = true;
+		canpush = true;
+		canpush_dpad = true;
 		// If the manager object or its component is missing, the key codes keep their Inspector
 		// values and the Stuff flags stay as they were.
-		this.mogaManagerObject = GameObject.Find("MogaControllerManager");
-		if (this.mogaManagerObject != null)
+		mogaManagerObject = GameObject.Find("MogaControllerManager");
+		if (mogaManagerObject != null)
 		{
-			this.mogaManagerScript = this.mogaManagerObject.GetComponent<Moga_ControllerManager>();
-			if (this.mogaManagerScript != null)
+			mogaManagerScript = mogaManagerObject.GetComponent<Moga_ControllerManager>();
+			if (mogaManagerScript != null)
 			{
 				Moga_Input.RegisterMogaController();
-				this.aButtonKeyCode = this.mogaManagerScript.p1ButtonA;
-				this.bButtonKeyCode = this.mogaManagerScript.p1ButtonB;
-				this.SelectKeyCode = this.mogaManagerScript.p1ButtonSelect;
-				this.dpad_left = this.mogaManagerScript.p1ButtonDPadLeft;
-				this.dpad_right = this.mogaManagerScript.p1ButtonDPadRight;
-				if (this.mogaManagerScript.isControllerConnected())
+				aButtonKeyCode = mogaManagerScript.p1ButtonA;
+				bButtonKeyCode = mogaManagerScript.p1ButtonB;
+				SelectKeyCode = mogaManagerScript.p1ButtonSelect;
+				dpad_left = mogaManagerScript.p1ButtonDPadLeft;
+				dpad_right = mogaManagerScript.p1ButtonDPadRight;
+				if (mogaManagerScript.isControllerConnected())
 				{
 					Stuff.MOGA_connected = true;
 				}
-				if (this.mogaManagerScript.isControllerMogaPro())
+				if (mogaManagerScript.isControllerMogaPro())
 				{
 					Stuff.is_MOGA_Pro = true;
 				}
@@ -63,8 +62,8 @@ public class uiButtons_Store_Menu : MonoBehaviour
 		UIButton button = UIButton.create("button_mainmenu.png", "button_mainmenu.png", 0, 0);
 		button.positionFromBottomRight(0.025f, 0.03f);
 		button.centerize();
-		button.onTouchDown += new Action<UIButton>(this.onTouchUpInside_NextButton);
-		this.buttons[0] = button;
+		button.onTouchDown += onTouchUpInside_NextButton;
+		buttons[0] = button;
 		// Once bonus_items[3] is "bought", buttons[1] stays null: every loop over buttons skips
 		// it and the selection stays on index 0.
 		if (Stuff.bonus_items[3] != "bought")
@@ -72,18 +71,18 @@ public class uiButtons_Store_Menu : MonoBehaviour
 			UIButton button2 = UIButton.create("button_store.png", "button_store.png", 0, 0);
 			button2.positionFromBottomRight(0.025f, 0.3f);
 			button2.centerize();
-			button2.onTouchDown += new Action<UIButton>(this.onTouchUpInside_StoreButton);
-			this.buttons[1] = button2;
+			button2.onTouchDown += onTouchUpInside_StoreButton;
+			buttons[1] = button2;
 		}
 		// Wide screens use scale 1.6 as the resting size, and the pulse animations start from that
 		// size.
 		if (Screen.width > 1600)
 		{
-			for (int i = 0; i < this.buttons.Length; i++)
+			for (int i = 0; i < buttons.Length; i++)
 			{
-				if (this.buttons[i] != null)
+				if (buttons[i] != null)
 				{
-					this.buttons[i].localScale = new Vector3(1.6f, 1.6f, 1f);
+					buttons[i].localScale = new Vector3(1.6f, 1.6f, 1f);
 				}
 			}
 		}
@@ -119,98 +118,98 @@ public class uiButtons_Store_Menu : MonoBehaviour
 			// not leave it enlarged.
 			if (Screen.width > 1600)
 			{
-				for (int i = 0; i < this.buttons.Length; i++)
+				for (int i = 0; i < buttons.Length; i++)
 				{
-					if (i != this.button_select_moga && this.buttons[i] != null)
+					if (i != button_select_moga && buttons[i] != null)
 					{
-						this.buttons[i].localScale = new Vector3(1.6f, 1.6f, 1.6f);
+						buttons[i].localScale = new Vector3(1.6f, 1.6f, 1.6f);
 					}
 				}
 			}
 			// Starts the first pulse only once. Later changes of selection restart the pulse
 			// themselves.
-			if (!this.coroutine_started)
+			if (!coroutine_started)
 			{
-				this.coroutine_started = true;
-				base.StartCoroutine(this.animateButton(this.buttons[this.button_select_moga]));
+				coroutine_started = true;
+				StartCoroutine(animateButton(buttons[button_select_moga]));
 			}
 			if (Stuff.is_MOGA_Pro)
 			{
 				// canpush allows one selection change per stick push. It is re-armed only when
 				// both axes are back inside the ±0.2 dead zone.
-				if ((Moga_Input.GetAxis("Horizontal") > 0.2 || Moga_Input.GetAxis("LookHorizontal") > 0.2) && this.canpush)
+				if ((Moga_Input.GetAxis("Horizontal") > 0.2 || Moga_Input.GetAxis("LookHorizontal") > 0.2) && canpush)
 				{
-					this.canpush = false;
+					canpush = false;
 					// Right moves to index 0 and left to index 1, matching the layout: button 0
 					// sits 0.03 from the right edge and button 1 sits 0.3 from it.
-					if (this.button_select_moga == 1)
+					if (button_select_moga == 1)
 					{
-						this.button_select_moga = 0;
-						base.audio.Play();
+						button_select_moga = 0;
+						audio.Play();
 						// Stops the old pulse first so only one button animates at a time.
-						base.StopAllCoroutines();
-						base.StartCoroutine(this.animateButton(this.buttons[this.button_select_moga]));
+						StopAllCoroutines();
+						StartCoroutine(animateButton(buttons[button_select_moga]));
 					}
 				}
-				else if ((Moga_Input.GetAxis("Horizontal") < -0.2 || Moga_Input.GetAxis("LookHorizontal") < -0.2) && this.canpush)
+				else if ((Moga_Input.GetAxis("Horizontal") < -0.2 || Moga_Input.GetAxis("LookHorizontal") < -0.2) && canpush)
 				{
-					this.canpush = false;
-					if (this.button_select_moga == 0 && this.buttons[1] != null)
+					canpush = false;
+					if (button_select_moga == 0 && buttons[1] != null)
 					{
-						this.button_select_moga = 1;
-						base.audio.Play();
-						base.StopAllCoroutines();
-						base.StartCoroutine(this.animateButton(this.buttons[this.button_select_moga]));
+						button_select_moga = 1;
+						audio.Play();
+						StopAllCoroutines();
+						StartCoroutine(animateButton(buttons[button_select_moga]));
 					}
 				}
 				else if (Moga_Input.GetAxis("Horizontal") < 0.2 && Moga_Input.GetAxis("Horizontal") > -0.2 && Moga_Input.GetAxis("LookHorizontal") < 0.2 && Moga_Input.GetAxis("LookHorizontal") > -0.2)
 				{
-					this.canpush = true;
+					canpush = true;
 				}
 			}
 			// The d-pad has its own latch, so the stick and the d-pad each give one step per
 			// press.
-			if (Moga_Input.GetKey(this.dpad_right) && this.canpush_dpad)
+			if (Moga_Input.GetKey(dpad_right) && canpush_dpad)
 			{
-				this.canpush_dpad = false;
-				if (this.button_select_moga == 1)
+				canpush_dpad = false;
+				if (button_select_moga == 1)
 				{
-					this.button_select_moga = 0;
-					base.audio.Play();
-					base.StopAllCoroutines();
-					base.StartCoroutine(this.animateButton(this.buttons[this.button_select_moga]));
+					button_select_moga = 0;
+					audio.Play();
+					StopAllCoroutines();
+					StartCoroutine(animateButton(buttons[button_select_moga]));
 				}
 			}
-			else if (Moga_Input.GetKey(this.dpad_left) && this.canpush_dpad)
+			else if (Moga_Input.GetKey(dpad_left) && canpush_dpad)
 			{
-				this.canpush_dpad = false;
-				if (this.button_select_moga == 0 && this.buttons[1] != null)
+				canpush_dpad = false;
+				if (button_select_moga == 0 && buttons[1] != null)
 				{
-					this.button_select_moga = 1;
-					base.audio.Play();
-					base.StopAllCoroutines();
-					base.StartCoroutine(this.animateButton(this.buttons[this.button_select_moga]));
+					button_select_moga = 1;
+					audio.Play();
+					StopAllCoroutines();
+					StartCoroutine(animateButton(buttons[button_select_moga]));
 				}
 			}
-			else if (!Moga_Input.GetKey(this.dpad_left) && !Moga_Input.GetKey(this.dpad_right))
+			else if (!Moga_Input.GetKey(dpad_left) && !Moga_Input.GetKey(dpad_right))
 			{
-				this.canpush_dpad = true;
+				canpush_dpad = true;
 			}
 			// B always leaves to "Menu", whatever is selected.
-			if (Moga_Input.GetKeyDown(this.bButtonKeyCode))
+			if (Moga_Input.GetKeyDown(bButtonKeyCode))
 			{
-				this.gonext();
+				gonext();
 			}
-			if (Moga_Input.GetKeyDown(this.aButtonKeyCode) || Moga_Input.GetKeyDown(this.SelectKeyCode))
+			if (Moga_Input.GetKeyDown(aButtonKeyCode) || Moga_Input.GetKeyDown(SelectKeyCode))
 			{
-				base.audio.Play();
-				switch (this.button_select_moga)
+				audio.Play();
+				switch (button_select_moga)
 				{
 				case 0:
-					this.gonext();
+					gonext();
 					break;
 				case 1:
-					this.Store();
+					Store();
 					break;
 				}
 			}
@@ -219,19 +218,19 @@ public class uiButtons_Store_Menu : MonoBehaviour
 
 	public void onTouchUpInside_NextButton(UIButton sender)
 	{
-		base.audio.Play();
+		audio.Play();
 		var ani = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		ani.autoreverse = true;
 		// The scene loads only after the press animation finishes.
-		ani.onComplete = new Action(this.gonext);
+		ani.onComplete = gonext;
 	}
 
 	public void onTouchUpInside_StoreButton(UIButton sender)
 	{
-		base.audio.Play();
+		audio.Play();
 		var ani = sender.scaleFromTo(0.15f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		ani.autoreverse = true;
-		ani.onComplete = new Action(this.Store);
+		ani.onComplete = Store;
 	}
 
 	public void gonext()

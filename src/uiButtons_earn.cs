@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -11,27 +10,27 @@ public class uiButtons_earn : MonoBehaviour
 		UIButton button = UIButton.create("button_nothanks.png", "button_nothanks.png", 0, 0);
 		button.positionFromBottomRight(0.1f, 0.2f);
 		button.centerize();
-		button.onTouchDown += new Action<UIButton>(this.onTouchUpInside_BackButton);
+		button.onTouchDown += onTouchUpInside_BackButton;
 		UIButton button2 = UIButton.create("button_play.png", "button_play.png", 0, 0);
 		button2.positionFromBottomRight(0.35f, 0.2f);
 		button2.centerize();
-		button2.onTouchDown += new Action<UIButton>(this.onTouchUpInside_NextButton);
+		button2.onTouchDown += onTouchUpInside_NextButton;
 	}
 
 	public void onTouchUpInside_BackButton(UIButton sender)
 	{
-		base.audio.Play();
+		audio.Play();
 		var ani = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		ani.autoreverse = true;
-		ani.onComplete = new Action(this.goback);
+		ani.onComplete = goback;
 	}
 
 	public void onTouchUpInside_NextButton(UIButton sender)
 	{
-		base.audio.Play();
+		audio.Play();
 		var ani = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		ani.autoreverse = true;
-		ani.onComplete = new Action(this.gonext);
+		ani.onComplete = gonext;
 	}
 
 	/// <summary>

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class uiButtons_facebook : MonoBehaviour
@@ -8,7 +7,7 @@ public class uiButtons_facebook : MonoBehaviour
 		UIButton button = UIButton.create("facebook.png", "facebook.png", 0, 0);
 		button.positionFromBottomLeft(0.026f, 0.019f);
 		button.centerize();
-		button.onTouchDown += new Action<UIButton>(this.onTouchUpInside_NextButton);
+		button.onTouchDown += onTouchUpInside_NextButton;
 	}
 
 	/// <summary>
@@ -16,10 +15,10 @@ public class uiButtons_facebook : MonoBehaviour
 	/// </summary>
 	public void onTouchUpInside_NextButton(UIButton sender)
 	{
-		base.audio.Play();
+		audio.Play();
 		var ani = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		ani.autoreverse = true;
-		ani.onComplete = new Action(this.gonext);
+		ani.onComplete = gonext;
 	}
 
 	public void gonext()

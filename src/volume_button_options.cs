@@ -6,16 +6,15 @@ public class volume_button_options : MonoBehaviour
 
 	public void Start()
 	{
-		this.gui = (GUITexture)base.GetComponent(typeof(GUITexture));
+		gui = (GUITexture)GetComponent(typeof(GUITexture));
 	}
 
 	public void Update()
 	{
-		int touchCount = Input.touchCount;
-		for (int i = 0; i < touchCount; i++)
+		for (int i = 0; i < Input.touchCount; i++)
 		{
 			Touch touch = Input.GetTouch(i);
-			if (this.gui.HitTest(touch.position))
+			if (gui.HitTest(touch.position))
 			{
 				// Any touch phase on the texture triggers this, and the flag is cleared before
 				// loading.
