@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
@@ -43,12 +42,6 @@ public class ButtonControl : MonoBehaviour
 	public AudioClip audio_activate;
 	public AudioClip audio_bleep;
 	public AudioClip audio_blop;
-	/// <summary>
-	/// Not read or written anywhere in this class.
-	/// </summary>
-	static Dictionary<string, int> ds;
-	static Dictionary<string, int> dt;
-	static Dictionary<string, int> du;
 
 	void Awake()
 	{
