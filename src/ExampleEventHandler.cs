@@ -1,10 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds no behaviour; the constructor is empty.
+/// Holds no behaviour.
 /// </summary>
 public class ExampleEventHandler : MonoBehaviour {
-
-    public ExampleEventHandler() { }
-    
 }

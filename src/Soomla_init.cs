@@ -1,9 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds no behaviour; the constructor is empty.
+/// Holds no behaviour.
 /// </summary>
 public class Soomla_init : MonoBehaviour {
-
-    public Soomla_init() { }
 }
