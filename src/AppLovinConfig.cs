@@ -15,28 +15,25 @@ public class AppLovinConfig
 	{
 		get
 		{
-			if (AppLovinConfig.mInstance == null)
+			if (mInstance == null)
 			{
-				AppLovinConfig.mInstance = new AppLovinConfig();
+				mInstance = new AppLovinConfig();
 			}
-			return AppLovinConfig.mInstance;
+			return mInstance;
 		}
 	}
 
 	public AppLovinConfig()
 	{
 		// Fetches the Java bridge singleton. Its method names are resolved by string at call time.
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(AppLovinConfig.AndroidBridge))
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(AndroidBridge))
 		{
-			AppLovinConfig._androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance", new object[0]);
+			_androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance");
 		}
 	}
 
 	public void setSdkKey(string key)
 	{
-		AppLovinConfig._androidBridge.Call("setAppLovinSDKKey", new object[]
-		{
-			key
-		});
+		_androidBridge.Call("setAppLovinSDKKey", key);
 	}
 }

@@ -15,36 +15,30 @@ public class ChartboostConfig
 	{
 		get
 		{
-			if (ChartboostConfig.mInstance == null)
+			if (mInstance == null)
 			{
-				ChartboostConfig.mInstance = new ChartboostConfig();
+				mInstance = new ChartboostConfig();
 			}
-			return ChartboostConfig.mInstance;
+			return mInstance;
 		}
 	}
 
 	public ChartboostConfig()
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(ChartboostConfig.AndroidBridge))
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(AndroidBridge))
 		{
-			ChartboostConfig._androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance", new object[0]);
+			_androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance");
 		}
 	}
 
 	public void setAppId(string appId)
 	{
 		// The Java method name must match exactly, or the call fails at runtime.
-		ChartboostConfig._androidBridge.Call("setChartboostAppId", new object[]
-		{
-			appId
-		});
+		_androidBridge.Call("setChartboostAppId", appId);
 	}
 
 	public void setAppSignature(string appSignature)
 	{
-		ChartboostConfig._androidBridge.Call("setChartboostAppSignature", new object[]
-		{
-			appSignature
-		});
+		_androidBridge.Call("setChartboostAppSignature", appSignature);
 	}
 }

@@ -15,19 +15,19 @@ public class FlurryConfig
 	{
 		get
 		{
-			if (FlurryConfig.mInstance == null)
+			if (mInstance == null)
 			{
-				FlurryConfig.mInstance = new FlurryConfig();
+				mInstance = new FlurryConfig();
 			}
-			return FlurryConfig.mInstance;
+			return mInstance;
 		}
 	}
 
 	public FlurryConfig()
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(FlurryConfig.AndroidBridge))
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(AndroidBridge))
 		{
-			FlurryConfig._androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance", new object[0]);
+			_androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance");
 		}
 	}
 
@@ -35,17 +35,11 @@ public class FlurryConfig
 	{
 		// A method name that does not match is not caught at compile time, only when this call
 		// runs.
-		FlurryConfig._androidBridge.Call("setFlurryApiKey", new object[]
-		{
-			key
-		});
+		_androidBridge.Call("setFlurryApiKey", key);
 	}
 
 	public void setAdSpace(string adSpace)
 	{
-		FlurryConfig._androidBridge.Call("setFlurryAdSpace", new object[]
-		{
-			adSpace
-		});
+		_androidBridge.Call("setFlurryAdSpace", adSpace);
 	}
 }

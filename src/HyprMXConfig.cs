@@ -15,28 +15,25 @@ public class HyprMXConfig
 	{
 		get
 		{
-			if (HyprMXConfig.mInstance == null)
+			if (mInstance == null)
 			{
-				HyprMXConfig.mInstance = new HyprMXConfig();
+				mInstance = new HyprMXConfig();
 			}
-			return HyprMXConfig.mInstance;
+			return mInstance;
 		}
 	}
 
 	public HyprMXConfig()
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(HyprMXConfig.AndroidBridge))
+		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(AndroidBridge))
 		{
-			HyprMXConfig._androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance", new object[0]);
+			_androidBridge = androidJavaClass.CallStatic<AndroidJavaObject>("getInstance");
 		}
 	}
 
 	public void setDistributionId(string id)
 	{
-		HyprMXConfig._androidBridge.Call("setHyprmxDistributionId", new object[]
-		{
-			id
-		});
+		_androidBridge.Call("setHyprmxDistributionId", id);
 	}
 
 	/// <summary>
@@ -44,9 +41,6 @@ public class HyprMXConfig
 	/// </summary>
 	public void setProperyId(string id)
 	{
-		HyprMXConfig._androidBridge.Call("setHyprmxProperyId", new object[]
-		{
-			id
-		});
+		_androidBridge.Call("setHyprmxProperyId", id);
 	}
 }
